@@ -151,8 +151,7 @@ namespace get_masks_from_uf_object_types
                     while (commenting)
                     {
                         line = sr.ReadLine();
-                        word = line.Split(sortchars, StringSplitOptions.RemoveEmptyEntries);
-                        foreach (string w in word)
+                        foreach (string w in line.Split(sortchars, StringSplitOptions.RemoveEmptyEntries))
                         {
                             if (w.Contains("*/")) commenting = false;
                             if (commenting) comment = comment + w + " ";
