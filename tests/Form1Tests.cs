@@ -65,7 +65,7 @@ namespace get_masks_from_uf_object_types.Tests
         }
 
         string[] types => this.get<ListBox>("lst_mask_type").Items.Cast<object>().Select(i => i.ToString()).ToArray();
-        int selected => this.get<ListBox>("lst_mask_type").SelectedIndex;
+        int selected { get => this.get<ListBox>("lst_mask_type").SelectedIndex; set => this.get<ListBox>("lst_mask_type").SelectedIndex = value; }
         string match => this.get<Label>("lbl_match").Text;
 
         /// <summary> The table's rows as name, value, comment. </summary>
@@ -106,7 +106,7 @@ namespace get_masks_from_uf_object_types.Tests
         public void selecting_a_type_shows_it_with_its_subtypes()
         {
             this.start(header);
-            this.get<ListBox>("lst_mask_type").SelectedIndex = 1;
+            this.selected = 1;
             Assert.Equal(new[] {
                 new[] { "UF_line_type", "3", "a line " },
                 new[] { "UF_line_normal_subtype", "0", "bounded " },
@@ -114,7 +114,7 @@ namespace get_masks_from_uf_object_types.Tests
             Assert.Equal("2 Subtypes", this.get<ListView>("lsv_1").Groups[1].Header);
             Assert.Equal("2/3", this.match);
 
-            this.get<ListBox>("lst_mask_type").SelectedIndex = 0;
+            this.selected = 0;
             Assert.Equal("1 Subtype", this.get<ListView>("lsv_1").Groups[1].Header);
         }
 
@@ -124,7 +124,7 @@ namespace get_masks_from_uf_object_types.Tests
             this.start(header);
             this.get<CheckBox>("chk_obs").Checked = true;
             Assert.Equal(new[] { "point", "line", "old", "circle" }, this.types);
-            this.get<ListBox>("lst_mask_type").SelectedIndex = 2;
+            this.selected = 2;
             Assert.Equal(new[] { "UF_old_type", "UF_old_a_subtype", "UF_old_b_subtype" }, this.rows.Select(r => r[0]));
 
             this.get<CheckBox>("chk_obs").Checked = false;
@@ -216,12 +216,12 @@ namespace get_masks_from_uf_object_types.Tests
                 "   entity */\n" +
                 "#define UF_line_type 3\n");
             Assert.Equal(new[] { "point", "generic_entity", "line" }, this.types);
-            this.get<ListBox>("lst_mask_type").SelectedIndex = 1;
+            this.selected = 1;
             Assert.Equal("generic entity UF_generic_entity_type is an exception in " + this.h_file, this.rows[0][2]);
 
             this.get<CheckBox>("chk_obs").Checked = true;
             Assert.Equal(new[] { "point", "old", "generic_entity", "line" }, this.types);
-            this.get<ListBox>("lst_mask_type").SelectedIndex = 1;
+            this.selected = 1;
             Assert.Equal("Obsolete, use the point type ", this.rows[0][2]);
         }
     }
