@@ -187,6 +187,7 @@ namespace get_masks_from_uf_object_types
             // 
             // lbl_search
             // 
+            this.lbl_search.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_search.AutoSize = true;
             this.lbl_search.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lbl_search.Location = new System.Drawing.Point(356, 387);
@@ -197,6 +198,7 @@ namespace get_masks_from_uf_object_types
             // 
             // lbl_match
             // 
+            this.lbl_match.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_match.AutoSize = true;
             this.lbl_match.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lbl_match.Location = new System.Drawing.Point(512, 387);
@@ -223,6 +225,7 @@ namespace get_masks_from_uf_object_types
             // 
             // btn_bwd
             // 
+            this.btn_bwd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btn_bwd.BackgroundImage = global::get_masks_from_uf_object_types.My.Resources.Resources.bwd;
             this.btn_bwd.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btn_bwd.Cursor = System.Windows.Forms.Cursors.Hand;

@@ -231,6 +231,8 @@ namespace get_masks_from_uf_object_types
             {
                 this.lbl_header.Text = "!! No object types found in " + h_file + " !!";
                 this.lbl_header.ForeColor = Color.Red;
+                sr.Close();
+                fs.Close();
                 return;
             }
 
