@@ -227,12 +227,13 @@ namespace get_masks_from_uf_object_types
                 }
             }
 
+            sr.Close();
+            fs.Close();
+
             if (i_typ == -1)
             {
                 this.lbl_header.Text = "!! No object types found in " + h_file + " !!";
                 this.lbl_header.ForeColor = Color.Red;
-                sr.Close();
-                fs.Close();
                 return;
             }
 
@@ -249,9 +250,6 @@ namespace get_masks_from_uf_object_types
 
             // Reruns the current search so the match counter and selection fit the new list.
             this.lbl_match_update();
-
-            sr.Close();
-            fs.Close();
         }
 
         /// \brief When button </code>Exit</code> is clicked, the program will close
