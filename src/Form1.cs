@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace get_masks_from_uf_object_types
 {
@@ -113,7 +111,7 @@ namespace get_masks_from_uf_object_types
 
             string line;
             char[] sortchars = new char[] { ' ', '(', ')' };
-            string[] word = new string[0], contents;
+            string[] word = new string[0];
             string add_sub = "", comment;
             bool commenting;
             int i, i_typ = -1, val, k;
@@ -143,7 +141,7 @@ namespace get_masks_from_uf_object_types
                         if (word[i].Contains("/*") & !word[i].Contains("*/")) commenting = true;
                         // The last integer word on the line wins, including one inside the comment
                         // text.
-                        if (int.TryParse(word[i], out k)) val = Conversions.ToInteger(word[i]);
+                        if (int.TryParse(word[i], out k)) val = k;
                     }
 
                     // Keeps reading lines until the comment is closed, so a multi-line comment is
@@ -194,20 +192,19 @@ namespace get_masks_from_uf_object_types
                                 if (add == "UF_machining_suboperation" | add == "UF_cam_solid_cross_section")
                                 {
                                     i_typ += 1;
-                                    // Strings.Right("_type", 5) is the whole string "_type",
-                                    // giving the name the suffix display_name expects; the raw
+                                    // Appends "_type", the suffix display_name expects; the raw
                                     // name is restored just after.
-                                    add_sub = word[1] + Strings.Right("_type", 5);
+                                    add_sub = word[1] + "_type";
                                     comment = comment + word[1] + " is an exception in " + h_file;
                                     mask_types[i_typ] = new nx_typ(add_sub, val, comment);
                                     mask_types[i_typ].name = word[1];
                                 }
                                 else if (add == "UF_parm_gfem_femcom" | add == "UF_parm_gfem_poscom" | add == "UF_parm_drawing_control" | add == "UF_InterferenceCurveGroupSubtype")
                                 {
-                                    // Same trick with "_subtype" for these defines that lack the
+                                    // Same with "_subtype" for these defines that lack the
                                     // suffix; the stored name is reset to the raw define
                                     // afterwards.
-                                    add_sub = word[1] + Strings.Right("_subtype", 8);
+                                    add_sub = word[1] + "_subtype";
                                     comment = comment + word[1] + " is an exception in " + h_file;
                                     if (!new_sort)
                                     {
@@ -241,7 +238,7 @@ namespace get_masks_from_uf_object_types
             // match the list box.
             Array.Resize(ref mask_types, i_typ + 1);
 
-            this.lbl_nr_typ.Text = Conversions.ToString(i_typ + 1) + " object types found";
+            this.lbl_nr_typ.Text = (i_typ + 1).ToString() + " object types found";
 
             for (i = 0; i < mask_types.Length; i++)
             {
@@ -299,8 +296,8 @@ namespace get_masks_from_uf_object_types
             }
 
             int subs = mask_types[lst_mask_type.SelectedIndex].sub_type.Length;
-            this.lsv_1.Groups[1].Header = Conversions.ToString(subs) + " Subtypes";
-            if (subs == 1) this.lsv_1.Groups[1].Header = Conversions.ToString(subs) + " Subtype";
+            this.lsv_1.Groups[1].Header = subs.ToString() + " Subtypes";
+            if (subs == 1) this.lsv_1.Groups[1].Header = subs.ToString() + " Subtype";
 
             // Only selection through the list or the checkbox updates the counter here; the search
             // and arrow handlers set it themselves.
@@ -309,7 +306,7 @@ namespace get_masks_from_uf_object_types
                 case "lst_mask_type":
 
                     this.filt_arr_ind = this.lst_mask_type.SelectedIndex;
-                    this.lbl_match.Text = Conversions.ToString(this.lst_mask_type.SelectedIndex + 1) + "/" + Conversions.ToString(this.lst_mask_type.Items.Count);
+                    this.lbl_match.Text = (this.lst_mask_type.SelectedIndex + 1).ToString() + "/" + this.lst_mask_type.Items.Count.ToString();
                     this.label_pos();
 
                     break;
@@ -320,12 +317,12 @@ namespace get_masks_from_uf_object_types
                     // instead of counting list position.
                     if (this.txt_search.Text.Length > 0 && this.filt_arr.Length > 0)
                     {
-                        this.lbl_match.Text = Conversions.ToString(this.filt_arr_ind + 1) + "/" + Conversions.ToString(this.filt_arr.Length);
+                        this.lbl_match.Text = (this.filt_arr_ind + 1).ToString() + "/" + this.filt_arr.Length.ToString();
                         this.lst_mask_type.SelectedIndex = this.filt_arr[this.filt_arr_ind];
                     }
                     else
                     {
-                        this.lbl_match.Text = Conversions.ToString(this.lst_mask_type.SelectedIndex + 1) + "/" + Conversions.ToString(this.lst_mask_type.Items.Count);
+                        this.lbl_match.Text = (this.lst_mask_type.SelectedIndex + 1).ToString() + "/" + this.lst_mask_type.Items.Count.ToString();
                     }
 
                     this.label_pos();
@@ -358,7 +355,7 @@ namespace get_masks_from_uf_object_types
         {
             // The selected name is kept by text so it can be reselected if it still exists after
             // the obsolete filter changes.
-            var s = Conversions.ToString(lst_mask_type.SelectedItem);
+            var s = lst_mask_type.SelectedItem;
             this.lst_mask_type.Items.Clear();
             this.lsv_1.Items.Clear();
             // Reset before the reload because the hit array is rebuilt and an old index could lie
@@ -388,9 +385,8 @@ namespace get_masks_from_uf_object_types
 
             for (int i = 0; i <= this.lst_mask_type.Items.Count - 1; i++)
             {
-                // Calls Contains by reflection on the item; items are strings, so this is a
-                // case-sensitive substring test, and an empty search matches every item.
-                if ((bool)lst_mask_type.Items[i].GetType().InvokeMember("Contains", System.Reflection.BindingFlags.InvokeMethod, null, lst_mask_type.Items[i], new object[] { (srch) }) == true)
+                // A case-sensitive substring test; an empty search matches every item.
+                if (lst_mask_type.Items[i].ToString().Contains(srch))
                     int_stack.Push(i);
             }
 
@@ -403,13 +399,13 @@ namespace get_masks_from_uf_object_types
             if (filt_arr.Length > 0)
             {
                 lst_mask_type.SelectedIndex = filt_arr[filt_arr_ind];
-                lbl_match.Text = Conversions.ToString(filt_arr_ind + 1) + "/" + Conversions.ToString(filt_arr.Length);
+                lbl_match.Text = (filt_arr_ind + 1).ToString() + "/" + filt_arr.Length.ToString();
             }
             else
             {
                 if (lst_mask_type.Items.Count > 0) lst_mask_type.SelectedIndex = 0;
                 // With no hits the counter reads "0/0" and the first list entry is selected.
-                lbl_match.Text = Conversions.ToString(filt_arr_ind) + "/" + Conversions.ToString(filt_arr.Length);
+                lbl_match.Text = filt_arr_ind.ToString() + "/" + filt_arr.Length.ToString();
             }
             label_pos();
         }
@@ -424,7 +420,7 @@ namespace get_masks_from_uf_object_types
             filt_arr_ind += 1;
             // Wraps from the last hit back to the first.
             if (filt_arr_ind >= filt_arr.Length) filt_arr_ind = 0;
-            lbl_match.Text = Conversions.ToString(filt_arr_ind + 1) + "/" + Conversions.ToString(filt_arr.Length);
+            lbl_match.Text = (filt_arr_ind + 1).ToString() + "/" + filt_arr.Length.ToString();
             label_pos();
             // Set before changing the selection so the SelectedIndexChanged handler sees an arrow,
             // not the list, and leaves the counter alone.
@@ -442,7 +438,7 @@ namespace get_masks_from_uf_object_types
             filt_arr_ind += -1;
             if (filt_arr_ind < 0) filt_arr_ind = filt_arr.Length - 1;
             if (filt_arr_ind >= filt_arr.Length) filt_arr_ind = 0;
-            lbl_match.Text = Conversions.ToString(filt_arr_ind + 1) + "/" + Conversions.ToString(filt_arr.Length);
+            lbl_match.Text = (filt_arr_ind + 1).ToString() + "/" + filt_arr.Length.ToString();
             label_pos();
             last_clicked = (Control)sender;
             lst_mask_type.SelectedIndex = filt_arr[filt_arr_ind];
