@@ -34,11 +34,10 @@ namespace get_masks_from_uf_object_types
             public nx_typ(string name, int value, string comment) : base(name, value, comment) => sub_type = new nx_sub_typ[0];
             public void add_sub(string name, int value, string comment)
             {
-                nx_sub_typ[] add = { new nx_sub_typ(name, value, comment) };
                 // Grows the array by one slot per subtype, so adding n subtypes copies the array n
                 // times.
                 Array.Resize(ref sub_type, sub_type.Length + 1);
-                add.CopyTo(sub_type, sub_type.Length - 1);
+                sub_type[sub_type.Length - 1] = new nx_sub_typ(name, value, comment);
             }
         }
         private class nx_sub_typ
@@ -188,8 +187,7 @@ namespace get_masks_from_uf_object_types
                         {
                             if (word.Length > 1)
                             {
-                                string add = word[1];
-                                if (add == "UF_machining_suboperation" | add == "UF_cam_solid_cross_section")
+                                if (word[1] == "UF_machining_suboperation" | word[1] == "UF_cam_solid_cross_section")
                                 {
                                     i_typ += 1;
                                     // Appends "_type", the suffix display_name expects; the raw
@@ -199,7 +197,7 @@ namespace get_masks_from_uf_object_types
                                     mask_types[i_typ] = new nx_typ(add_sub, val, comment);
                                     mask_types[i_typ].name = word[1];
                                 }
-                                else if (add == "UF_parm_gfem_femcom" | add == "UF_parm_gfem_poscom" | add == "UF_parm_drawing_control" | add == "UF_InterferenceCurveGroupSubtype")
+                                else if (word[1] == "UF_parm_gfem_femcom" | word[1] == "UF_parm_gfem_poscom" | word[1] == "UF_parm_drawing_control" | word[1] == "UF_InterferenceCurveGroupSubtype")
                                 {
                                     // Same with "_subtype" for these defines that lack the
                                     // suffix; the stored name is reset to the raw define
@@ -435,7 +433,7 @@ namespace get_masks_from_uf_object_types
         void btn_bwd_Click(System.Object sender, System.EventArgs e)
         {
             if (filt_arr == null || filt_arr.Length == 0) return;
-            filt_arr_ind += -1;
+            filt_arr_ind -= 1;
             if (filt_arr_ind < 0) filt_arr_ind = filt_arr.Length - 1;
             if (filt_arr_ind >= filt_arr.Length) filt_arr_ind = 0;
             lbl_match.Text = (filt_arr_ind + 1).ToString() + "/" + filt_arr.Length.ToString();
@@ -452,10 +450,7 @@ namespace get_masks_from_uf_object_types
             // Centres the match label in the gap between the arrow buttons, e.g. buttons ending at
             // 508 and starting at 559 with a width of 41 give 508 + 5 = 513.
             R = (int)Math.Round(L + (double)(btn_fwd.Location.X - L - lbl_match.Width) / 2);
-            var P = new System.Drawing.Point();
-            P.X = R;
-            P.Y = lbl_match.Location.Y;
-            lbl_match.Location = P;
+            lbl_match.Location = new System.Drawing.Point(R, lbl_match.Location.Y);
         }
 
 
