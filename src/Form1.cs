@@ -109,13 +109,13 @@ namespace get_masks_from_uf_object_types
             StreamReader sr = new StreamReader(fs);
 
             string line;
-            char[] sortchars = new char[] { ' ', '(', ')' };
+            char[] split_chars = new char[] { ' ', '(', ')' };
             string[] word = new string[0];
-            string add_sub = "", comment;
+            string define_name = "", comment;
             bool commenting;
             int i, i_typ = -1, val, k;
 
-            bool new_sort = false;
+            bool skip_subtypes = false;
 
 
             while (!sr.EndOfStream)
@@ -123,13 +123,13 @@ namespace get_masks_from_uf_object_types
                 line = sr.ReadLine();
                 if (line.StartsWith("#define"))
                 {
-                    word = line.Split(sortchars, StringSplitOptions.RemoveEmptyEntries);
+                    word = line.Split(split_chars, StringSplitOptions.RemoveEmptyEntries);
                     comment = "";
                     commenting = false;
 
                     // Assumes every #define line has a name after the keyword; a bare "#define"
                     // would throw here.
-                    add_sub = word[1];
+                    define_name = word[1];
 
                     // -999 marks a define with no integer literal on its line.
                     val = -999;
@@ -148,7 +148,7 @@ namespace get_masks_from_uf_object_types
                     while (commenting)
                     {
                         line = sr.ReadLine();
-                        foreach (string w in line.Split(sortchars, StringSplitOptions.RemoveEmptyEntries))
+                        foreach (string w in line.Split(split_chars, StringSplitOptions.RemoveEmptyEntries))
                         {
                             if (w.Contains("*/")) commenting = false;
                             if (commenting) comment = comment + w + " ";
@@ -159,29 +159,28 @@ namespace get_masks_from_uf_object_types
                     // are skipped unless the checkbox is ticked.
                     if (!(comment.Contains("bsolete") & !this.chk_obs.Checked))
                     {
-                        // Tested before "_subtype" because "_subtype" also contains "_type"? No:
                         // "_subtype" does not contain "_type", so plain type defines land here and
                         // subtypes fall to the next branch.
-                        if (add_sub.Contains("_type"))
+                        if (define_name.Contains("_type"))
                         {
                             i_typ += 1;
 
-                            if (add_sub == "UF_generic_entity_type" | add_sub == "UF_attribute_password_type")
+                            if (define_name == "UF_generic_entity_type" | define_name == "UF_attribute_password_type")
                             {
                                 comment = comment + word[1] + " is an exception in " + h_file;
                             }
 
-                            mask_types[i_typ] = new nx_typ(add_sub, val, comment);
+                            mask_types[i_typ] = new nx_typ(define_name, val, comment);
 
                             // A kept type ends any skipping of subtypes that started under an
                             // obsolete type.
-                            new_sort = false;
+                            skip_subtypes = false;
                         }
-                        else if (add_sub.Contains("_subtype") && !new_sort)
+                        else if (define_name.Contains("_subtype") && !skip_subtypes)
                         {
                             // Relies on a type having been read first; a subtype before any type
                             // would index -1.
-                            mask_types[i_typ].add_sub(add_sub, val, comment);
+                            mask_types[i_typ].add_sub(define_name, val, comment);
                         }
                         else
                         {
@@ -192,9 +191,9 @@ namespace get_masks_from_uf_object_types
                                     i_typ += 1;
                                     // Appends "_type", the suffix display_name expects; the raw
                                     // name is restored just after.
-                                    add_sub = word[1] + "_type";
+                                    define_name = word[1] + "_type";
                                     comment = comment + word[1] + " is an exception in " + h_file;
-                                    mask_types[i_typ] = new nx_typ(add_sub, val, comment);
+                                    mask_types[i_typ] = new nx_typ(define_name, val, comment);
                                     mask_types[i_typ].name = word[1];
                                 }
                                 else if (word[1] == "UF_parm_gfem_femcom" | word[1] == "UF_parm_gfem_poscom" | word[1] == "UF_parm_drawing_control" | word[1] == "UF_InterferenceCurveGroupSubtype")
@@ -202,11 +201,11 @@ namespace get_masks_from_uf_object_types
                                     // Same with "_subtype" for these defines that lack the
                                     // suffix; the stored name is reset to the raw define
                                     // afterwards.
-                                    add_sub = word[1] + "_subtype";
+                                    define_name = word[1] + "_subtype";
                                     comment = comment + word[1] + " is an exception in " + h_file;
-                                    if (!new_sort)
+                                    if (!skip_subtypes)
                                     {
-                                        mask_types[i_typ].add_sub(add_sub, val, comment);
+                                        mask_types[i_typ].add_sub(define_name, val, comment);
                                         mask_types[i_typ].sub_type[mask_types[i_typ].sub_type.Length - 1].name = word[1];
                                     }
                                 }
@@ -215,9 +214,9 @@ namespace get_masks_from_uf_object_types
                     }
                     else
                     {
-                        // A skipped obsolete type sets new_sort so its subtypes are skipped as
-                        // well, until the next kept type clears it.
-                        if (add_sub.Contains("_type") | word[1] == "UF_machining_suboperation" | word[1] == "UF_cam_solid_cross_section") new_sort = true;
+                        // A skipped obsolete type sets skip_subtypes so its subtypes are skipped
+                        // as well, until the next kept type clears it.
+                        if (define_name.Contains("_type") | word[1] == "UF_machining_suboperation" | word[1] == "UF_cam_solid_cross_section") skip_subtypes = true;
                     }
                 }
             }
