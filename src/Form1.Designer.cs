@@ -33,7 +33,7 @@ namespace get_masks_from_uf_object_types
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.btn_exit = new System.Windows.Forms.Button();
             this.lst_mask_type = new System.Windows.Forms.ListBox();
-            this.lsv_1 = new System.Windows.Forms.ListView();
+            this.lsv_details = new System.Windows.Forms.ListView();
             this.col_name = new System.Windows.Forms.ColumnHeader();
             this.col_value = new System.Windows.Forms.ColumnHeader();
             this.col_comment = new System.Windows.Forms.ColumnHeader();
@@ -76,32 +76,32 @@ namespace get_masks_from_uf_object_types
             this.lst_mask_type.SelectedIndexChanged += new System.EventHandler(this.lst_mask_type_SelectedIndexChanged);
             this.lst_mask_type.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lst_mask_type_MouseClick);
             // 
-            // lsv_1
+            // lsv_details
             // 
-            this.lsv_1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.lsv_details.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.lsv_1.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.lsv_details.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.col_name,
             this.col_value,
             this.col_comment});
-            this.lsv_1.GridLines = true;
+            this.lsv_details.GridLines = true;
             listViewGroup1.Header = "Type";
             listViewGroup1.Name = "lsv_grp_1";
             listViewGroup2.Header = "Subtype";
             listViewGroup2.Name = "lsv_grp_2";
-            this.lsv_1.Groups.AddRange(new System.Windows.Forms.ListViewGroup[] {
+            this.lsv_details.Groups.AddRange(new System.Windows.Forms.ListViewGroup[] {
             listViewGroup1,
             listViewGroup2});
-            this.lsv_1.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
-            this.lsv_1.Location = new System.Drawing.Point(207, 35);
-            this.lsv_1.MultiSelect = false;
-            this.lsv_1.Name = "lsv_1";
-            this.lsv_1.Size = new System.Drawing.Size(600, 339);
-            this.lsv_1.TabIndex = 9;
-            this.lsv_1.TabStop = false;
-            this.lsv_1.UseCompatibleStateImageBehavior = false;
-            this.lsv_1.View = System.Windows.Forms.View.Details;
+            this.lsv_details.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.lsv_details.Location = new System.Drawing.Point(207, 35);
+            this.lsv_details.MultiSelect = false;
+            this.lsv_details.Name = "lsv_details";
+            this.lsv_details.Size = new System.Drawing.Size(600, 339);
+            this.lsv_details.TabIndex = 9;
+            this.lsv_details.TabStop = false;
+            this.lsv_details.UseCompatibleStateImageBehavior = false;
+            this.lsv_details.View = System.Windows.Forms.View.Details;
             // 
             // col_name
             // 
@@ -252,7 +252,7 @@ namespace get_masks_from_uf_object_types
             this.Controls.Add(this.lbl_nr_typ);
             this.Controls.Add(this.lbl_header);
             this.Controls.Add(this.lbl_type);
-            this.Controls.Add(this.lsv_1);
+            this.Controls.Add(this.lsv_details);
             this.Controls.Add(this.lst_mask_type);
             this.Controls.Add(this.btn_exit);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -267,7 +267,7 @@ namespace get_masks_from_uf_object_types
 
         internal System.Windows.Forms.Button btn_exit;
         internal System.Windows.Forms.ListBox lst_mask_type;
-        internal System.Windows.Forms.ListView lsv_1;
+        internal System.Windows.Forms.ListView lsv_details;
         internal System.Windows.Forms.ColumnHeader col_name;
         internal System.Windows.Forms.ColumnHeader col_value;
         internal System.Windows.Forms.ColumnHeader col_comment;

@@ -275,26 +275,26 @@ namespace get_masks_from_uf_object_types
         /// \param [in] e unused in this context
         void lst_mask_type_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
-            this.lsv_1.Items.Clear();
+            this.lsv_details.Items.Clear();
 
             // SelectedIndex matches the mask_types index because the list box is filled from this
             // array in the same order.
-            this.lsv_1.Items.Add(mask_types[lst_mask_type.SelectedIndex].name);
-            this.lsv_1.Items[0].SubItems.Add(mask_types[lst_mask_type.SelectedIndex].value.ToString());
-            this.lsv_1.Items[0].SubItems.Add(mask_types[lst_mask_type.SelectedIndex].comment);
-            this.lsv_1.Items[0].Group = this.lsv_1.Groups[0];
+            this.lsv_details.Items.Add(mask_types[lst_mask_type.SelectedIndex].name);
+            this.lsv_details.Items[0].SubItems.Add(mask_types[lst_mask_type.SelectedIndex].value.ToString());
+            this.lsv_details.Items[0].SubItems.Add(mask_types[lst_mask_type.SelectedIndex].comment);
+            this.lsv_details.Items[0].Group = this.lsv_details.Groups[0];
 
             for (int i = 0; i < (mask_types[lst_mask_type.SelectedIndex].sub_type.Length); i++)
             {
-                this.lsv_1.Items.Add(mask_types[lst_mask_type.SelectedIndex].sub_type[i].name);
-                this.lsv_1.Items[i + 1].SubItems.Add(mask_types[lst_mask_type.SelectedIndex].sub_type[i].value.ToString());
-                this.lsv_1.Items[i + 1].SubItems.Add(mask_types[lst_mask_type.SelectedIndex].sub_type[i].comment);
-                this.lsv_1.Items[i + 1].Group = this.lsv_1.Groups[1];
+                this.lsv_details.Items.Add(mask_types[lst_mask_type.SelectedIndex].sub_type[i].name);
+                this.lsv_details.Items[i + 1].SubItems.Add(mask_types[lst_mask_type.SelectedIndex].sub_type[i].value.ToString());
+                this.lsv_details.Items[i + 1].SubItems.Add(mask_types[lst_mask_type.SelectedIndex].sub_type[i].comment);
+                this.lsv_details.Items[i + 1].Group = this.lsv_details.Groups[1];
             }
 
             int subs = mask_types[lst_mask_type.SelectedIndex].sub_type.Length;
-            this.lsv_1.Groups[1].Header = subs.ToString() + " Subtypes";
-            if (subs == 1) this.lsv_1.Groups[1].Header = subs.ToString() + " Subtype";
+            this.lsv_details.Groups[1].Header = subs.ToString() + " Subtypes";
+            if (subs == 1) this.lsv_details.Groups[1].Header = subs.ToString() + " Subtype";
 
             // Only selection through the list or the checkbox updates the counter here; the search
             // and arrow handlers set it themselves.
@@ -339,7 +339,7 @@ namespace get_masks_from_uf_object_types
                 return;
             }
             this.lst_mask_type.Items.Clear();
-            this.lsv_1.Items.Clear();
+            this.lsv_details.Items.Clear();
             this.h_file = this.dlg_open.FileName;
             this.get_masks_from_uf_object_types();
         }
@@ -354,7 +354,7 @@ namespace get_masks_from_uf_object_types
             // the obsolete filter changes.
             var s = lst_mask_type.SelectedItem;
             this.lst_mask_type.Items.Clear();
-            this.lsv_1.Items.Clear();
+            this.lsv_details.Items.Clear();
             // Reset before the reload because the hit array is rebuilt and an old index could lie
             // past its end.
             this.filt_arr_ind = 0;

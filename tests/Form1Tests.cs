@@ -69,7 +69,7 @@ namespace get_masks_from_uf_object_types.Tests
         string match => this.get<Label>("lbl_match").Text;
 
         /// <summary> The table's rows as name, value, comment. </summary>
-        string[][] rows => this.get<ListView>("lsv_1").Items.Cast<ListViewItem>()
+        string[][] rows => this.get<ListView>("lsv_details").Items.Cast<ListViewItem>()
             .Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
 
         public void Dispose()
@@ -111,11 +111,11 @@ namespace get_masks_from_uf_object_types.Tests
                 new[] { "UF_line_type", "3", "a line " },
                 new[] { "UF_line_normal_subtype", "0", "bounded " },
                 new[] { "UF_line_infinite_subtype", "1", "unbounded " } }, this.rows);
-            Assert.Equal("2 Subtypes", this.get<ListView>("lsv_1").Groups[1].Header);
+            Assert.Equal("2 Subtypes", this.get<ListView>("lsv_details").Groups[1].Header);
             Assert.Equal("2/3", this.match);
 
             this.selected = 0;
-            Assert.Equal("1 Subtype", this.get<ListView>("lsv_1").Groups[1].Header);
+            Assert.Equal("1 Subtype", this.get<ListView>("lsv_details").Groups[1].Header);
         }
 
         [Fact]
