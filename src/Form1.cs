@@ -40,13 +40,13 @@ namespace get_masks_from_uf_object_types
                 sub_type[sub_type.Length - 1] = new nx_sub_typ(name, value, comment);
             }
         }
+        /// <value> structure containing the contents of a .h file object type definition. The type intern variable name will be available in \c name, while \c display_name cuts of the \c _type and \c _subtype attachments to the definition, giving a more enhanced overview. </value>
         private class nx_sub_typ
         {
             public string name;
             public readonly string display_name;
             public readonly int value;
             public readonly string comment;
-            /// <value> structure containing the contents of a .h file object type definition. The type intern variable name will be available in \c name, while \c display_name cuts of the \c _type and \c _subtype attachments to the definition, giving a more enhanced overview. </value>
 
             public nx_sub_typ(string name, int value, string comment)
             {
@@ -68,8 +68,8 @@ namespace get_masks_from_uf_object_types
         string h_file;
         int[] filt_arr;
         int filt_arr_ind;
-        Control last_clicked;
         /// <value> stores last clicked control in the UF </value>
+        Control last_clicked;
 
 
         public Form1()
